@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LoadingScene : MonoBehaviour
+{
+    public static int SceneNumber;
+
+    void Start()
+    {
+        Application.LoadLevel(SceneNumber);
+    }
+}
