@@ -63,12 +63,11 @@ public class iTween : MonoBehaviour
         elapsed += Engine.step;
         float k = Math.Min(elapsed / duration, 1);
         var d = to - from;
-        field.SetValue(gameObject.transform, from + new Vector3(d.x * k, d.y * k, d.z * k));
+        field.SetValue(gameObject.transform, k < 1 ? from + new Vector3(d.x * k, d.y * k, d.z * k) : loop ? from : to);
         if (k < 1) return;
         if (loop)
         {
             elapsed = 0;
-            field.SetValue(gameObject.transform, from);
             return;
         }
         Detach();

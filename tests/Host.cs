@@ -26,6 +26,13 @@ static class Host
         return output.ToString();
     }
 
+    public static void NextLoadsLevel(string tap, int number)
+    {
+        Then(tap);
+        Assert.Equal(number, LoadingScene.SceneNumber);
+        Assert.Equal("scene" + number, Engine.level);
+    }
+
     public static Vector3 At(string name)
     {
         return GameObject.Find(name).transform.position;
