@@ -41,11 +41,12 @@ public class Jobs
         float[] planks = { -9.66f, -8.76f, -7.9f, -7.16f, -6.46f, -5.66f, -4.88f, -4.08f, -3.26f, -2.41f, -1.59f, -0.71f };
         var stoneNames = stones.Select((x, i) => "stonesw" + (i == 0 ? "" : i.ToString())).ToArray();
         var plankNames = planks.Select((x, i) => "woodd" + (i + 1)).ToArray();
-        Played("scene3 collider+colliderws at:collider:0,-3 front-btn=front1 btn+mouse_down1 hold:btn:5 truk-btn=truck1 btn1+mouse_down2 hold:btn1:5 cement-btn=cement1 btn2+mouse_down3 hold:btn2:5 lines-btn=lines1 mdown=mdown1 lines-btn1=lines2 mdowna=mdowna1 stone-btn=stone1"
+        var log = Played("scene3 collider+colliderws at:collider:0,-3 front-btn=front1 btn+mouse_down1 hold:btn:5 truk-btn=truck1 btn1+mouse_down2 hold:btn1:5 cement-btn=cement1 btn2+mouse_down3 hold:btn2:5 lines-btn=lines1 mdown=mdown1 lines-btn1=lines2 mdowna=mdowna1 stone-btn=stone1"
             + string.Concat(stoneNames.Select(n => " " + n + "+Drag drag:" + n + ":0,-3")) + " wood-btn=wood1"
             + string.Concat(plankNames.Select(n => " " + n + "+Drag drag:" + n + ":0,-3")));
 
         foreach (var truck in new[] { "stonetruck", "truckb", "cementtruck" }) Assert.Equal(19.2, At(truck).x, 2);
+        Assert.Matches("> cement-btn=cement1[^>]*cementp ParticleSystem stops[^>]*> btn2", log);
         for (int i = 0; i < stones.Length; i++) Assert.Equal((stones[i], -3.16f), (At(stoneNames[i]).x, At(stoneNames[i]).y));
         for (int i = 0; i < planks.Length; i++) Assert.Equal((planks[i], -2.66f), (At(plankNames[i]).x, At(plankNames[i]).y));
         Assert.Equal(-0.94, At("next").y, 2);

@@ -114,7 +114,7 @@ public class scene3  : MonoBehaviour
 		GameObject.Find("cementp").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(1.5f);
 		btn2.SetActive(true);
-		GameObject.Find("cementp").GetComponent<ParticleSystem>().Play();
+		GameObject.Find("cementp").GetComponent<ParticleSystem>().Stop();
 		iTween.Pause(GameObject.Find("cementtruck"));
 		GameObject.Find("truckss").GetComponent<AudioSource>().Stop();
 		GameObject.Find("tir").GetComponent<Animator>().enabled=false;
