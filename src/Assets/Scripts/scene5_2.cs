@@ -16,7 +16,7 @@ public class scene5_2 : MonoBehaviour
 
 	}
 	
-	private System.Collections.IEnumerator tyre1 () 
+	private IEnumerator tyre1 () 
 	{
 		GameObject.Find ("tyre-btn").GetComponent<SpriteRenderer> ().enabled = false;
 		GameObject.Find ("tyrea").GetComponent<SpriteRenderer> ().enabled = true;
@@ -44,7 +44,7 @@ public class scene5_2 : MonoBehaviour
 
 	}
 
-	private System.Collections.IEnumerator mright1 () 
+	private IEnumerator mright1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -63,7 +63,7 @@ public class scene5_2 : MonoBehaviour
 		GameObject.Find ("mdown").GetComponent<tk2dButton> ().enabled = true;
 		
 	}
-	private System.Collections.IEnumerator mdown1 () 
+	private IEnumerator mdown1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -91,7 +91,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 
-	private System.Collections.IEnumerator tyre2 () 
+	private IEnumerator tyre2 () 
 	{
 		GameObject.Find ("tyre-btn1").GetComponent<SpriteRenderer> ().enabled = false;
 		GameObject.Find ("tyrea").GetComponent<SpriteRenderer> ().enabled = true;
@@ -124,7 +124,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 	
-	private System.Collections.IEnumerator mrighta1 () 
+	private IEnumerator mrighta1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -144,7 +144,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 	
-	private System.Collections.IEnumerator mdowna1 () 
+	private IEnumerator mdowna1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -174,7 +174,7 @@ public class scene5_2 : MonoBehaviour
 
 
 
-	private System.Collections.IEnumerator chair1 () 
+	private IEnumerator chair1 () 
 	{
 
 		GameObject.Find ("seat-btn").GetComponent<SpriteRenderer> ().enabled = false;
@@ -209,7 +209,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 	
-	private System.Collections.IEnumerator mrightb1 () 
+	private IEnumerator mrightb1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -228,7 +228,7 @@ public class scene5_2 : MonoBehaviour
 		GameObject.Find ("mdownb").GetComponent<tk2dButton> ().enabled = true;
 		
 	}
-	private System.Collections.IEnumerator mdownb1 () 
+	private IEnumerator mdownb1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -254,7 +254,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 
-	private System.Collections.IEnumerator window1 () 
+	private IEnumerator window1 () 
 	{
 		GameObject.Find ("window-btn").GetComponent<SpriteRenderer> ().enabled = false;
 		GameObject.Find ("window1").GetComponent<SpriteRenderer> ().enabled = true;
@@ -287,7 +287,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 	
-	private System.Collections.IEnumerator mrightc1 () 
+	private IEnumerator mrightc1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();
@@ -307,7 +307,7 @@ public class scene5_2 : MonoBehaviour
 		
 	}
 	
-	private System.Collections.IEnumerator mupc1 () 
+	private IEnumerator mupc1 () 
 	{
 		GameObject.Find("machiness").GetComponent<AudioSource>().Play();
 			GameObject.Find("click1").GetComponent<AudioSource>().Play();

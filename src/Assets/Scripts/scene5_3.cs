@@ -47,7 +47,7 @@ public class scene5_3 : MonoBehaviour
             yield return new WaitForSeconds(0.5f);
             iTween.MoveTo(GameObject.Find("boy2"), iTween.Hash("x", 2.62f, "easetype", iTween.EaseType.linear, "speed", 3.0f, "islocal", true));
             yield return new WaitForSeconds(0.5f);
-            iTween.MoveTo(GameObject.Find("girl1"), iTween.Hash("x", 1.33f, "easetype", iTween.EaseType.linear, "speed", 3.0f, "islocal", true,"OnComplete","chr","OnCompleteTarget",this.gameObject));
+            iTween.MoveTo(GameObject.Find("girl1"), iTween.Hash("x", 1.33f, "easetype", iTween.EaseType.linear, "speed", 3.0f, "islocal", true,"OnComplete","chr","OnCompleteTarget",gameObject));
     }
     IEnumerator chr()
     {

@@ -82,7 +82,7 @@ public class scene9 : MonoBehaviour
         GameObject.Find("walking").GetComponent<AudioSource>().Play();
 
         iTween.MoveTo(GameObject.Find("girl2"), iTween.Hash("x", 10.0f, "easetype", iTween.EaseType.linear, "speed", 2f,
- "OnComplete", "com1", "OnCompleteTarget", this.gameObject));
+ "OnComplete", "com1", "OnCompleteTarget", gameObject));
 
     }
 
@@ -150,7 +150,7 @@ public class scene9 : MonoBehaviour
         GameObject.Find("walking").GetComponent<AudioSource>().Play();
 
         iTween.MoveTo(GameObject.Find("boy2"), iTween.Hash("x", 10.0f, "easetype", iTween.EaseType.linear, "speed", 2f,
- "OnComplete", "com2", "OnCompleteTarget", this.gameObject));
+ "OnComplete", "com2", "OnCompleteTarget", gameObject));
 
     }
 
@@ -217,7 +217,7 @@ public class scene9 : MonoBehaviour
         GameObject.Find("walking").GetComponent<AudioSource>().Play();
 
         iTween.MoveTo(GameObject.Find("boy1"), iTween.Hash("x", 10.0f, "easetype", iTween.EaseType.linear, "speed", 2f,
- "OnComplete", "com3", "OnCompleteTarget", this.gameObject));
+ "OnComplete", "com3", "OnCompleteTarget", gameObject));
     }
 
     IEnumerator com3()
