@@ -26,11 +26,12 @@ static class Host
         return output.ToString();
     }
 
-    public static void NextLoadsLevel(string tap, int number)
+    public static string NextLoadsLevel(string tap, int number)
     {
-        Then(tap);
+        var log = Then(tap);
         Assert.Equal(number, LoadingScene.SceneNumber);
         Assert.Equal("scene" + number, Engine.level);
+        return log;
     }
 
     public static Vector3 At(string name)

@@ -15,6 +15,7 @@ public class Jobs
         Assert.Contains("top-window1 SpriteRenderer on", log);
         Assert.Contains("leftwindow1 SpriteRenderer on", log);
         Assert.Contains("rightwindow1 SpriteRenderer on", log);
+        Assert.Contains("window-btn2 localScale reached", log);
         Assert.Equal(-1.25, At("next").y, 2);
 
         NextLoadsLevel("next=next1", 2);
@@ -106,7 +107,7 @@ public class Jobs
         foreach (var child in new[] { "girl112", "boy111", "boy222" }) Assert.Equal(15.12, At(child).x, 2);
         Assert.Equal(-2.28, At("nextt").y, 2);
 
-        NextLoadsLevel("nextt=next2", 8);
+        Assert.Contains("nextt tk2dButton off", NextLoadsLevel("nextt=next2", 8));
     }
 
     [Fact]

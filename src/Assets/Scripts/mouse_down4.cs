@@ -41,7 +41,9 @@ public class mouse_down4 : MonoBehaviour
         Debug.Log("up");
         GameObject.Find("click1").GetComponent<AudioSource>().Play();
         GameObject.Find("hit1").GetComponent<ParticleSystem>().Play();
-        GameObject.Find("truck-m").GetComponent<Animator>().enabled = true;
+        GameObject truckm = GameObject.Find("truck-m");
+        if (truckm != null)
+            truckm.GetComponent<Animator>().enabled = true;
         GameObject.Find("truckss").GetComponent<AudioSource>().Stop();
         iTween.Stop(GameObject.Find("truck"));
         GameObject.Find("front-tyre").GetComponent<Animator>().enabled = false;

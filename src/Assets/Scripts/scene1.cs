@@ -446,7 +446,7 @@ public class scene1 : MonoBehaviour {
 		GameObject.Find("mrightb").GetComponent<SpriteRenderer>().enabled = true;
 		GameObject.Find("mdownb").GetComponent<SpriteRenderer>().enabled = true;
 		GameObject.Find("machine").GetComponent<AudioSource>().Play();
-		iTween.ScaleTo(GameObject.Find("window-btn1"),iTween.Hash("x",1f,"y",1f,"easetype",iTween.EaseType.linear,"speed",22f,"islocal",true));
+		iTween.ScaleTo(GameObject.Find("window-btn2"),iTween.Hash("x",1f,"y",1f,"easetype",iTween.EaseType.linear,"speed",22f,"islocal",true));
 		iTween.MoveTo(GameObject.Find("machine-mov1"),iTween.Hash("x",6.3f,"y",1.62f,"easetype",iTween.EaseType.linear,"speed",3f,"islocal",true));
 		yield return new WaitForSeconds(2f); 
 		GameObject.Find("machine").GetComponent<AudioSource>().Stop();

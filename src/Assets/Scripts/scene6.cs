@@ -387,8 +387,8 @@ public class scene6 : MonoBehaviour
 	{
 		GameObject.Find("click1").GetComponent<AudioSource>().Play();
 		GameObject.Find("hit1").GetComponent<ParticleSystem>().Play();
-		GameObject.Find("next").GetComponent<tk2dButton>().enabled = false;
-		GameObject.Find("next").GetComponent<Animator>().enabled = false;
+		GameObject.Find("nextt").GetComponent<tk2dButton>().enabled = false;
+		GameObject.Find("nextt").GetComponent<Animator>().enabled = false;
 		Application.LoadLevel("LoadingScene");
 		LoadingScene.SceneNumber = 8;
 	}
